@@ -52,6 +52,7 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public void Win (){
 		Debug.Log ("Game Win");
+		sceneTimed = false;
 
 		if(freePlayMode)
 		{
@@ -70,6 +71,7 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public void Lose (){
 		Debug.Log ("Game Lose");
+		sceneTimed = false;
 
 		if(freePlayMode)
 		{
