@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 // The engine's state is static: one test at a time.
@@ -28,5 +29,9 @@ public static class Play {
 
 	public static string Click(string name) {
 		return "mouse " + name + "\ndown\nup";
+	}
+
+	public static string Repeat(string commands, int times) {
+		return string.Join("\n", Enumerable.Repeat(commands, times));
 	}
 }
