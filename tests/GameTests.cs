@@ -61,6 +61,9 @@ public class GameTests {
 		Assert.DoesNotContain("Game Lose", output);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 		Assert.Equal(3, Object.FindObjectOfType<ScoreScript>().GetLives());
+		Play.From();
+		Player.Find("GameManager").GetComponent<GameManager>().gameTimeOverride = 3;
+		Assert.Contains("Game Lose", Play.More("wait 3.1"));
 	}
 
 	[Fact]

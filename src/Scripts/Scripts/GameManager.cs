@@ -24,7 +24,7 @@ public class GameManager : MonoBehaviour {
 	void Start () {
 		if(gameTimeOverride != 0)
 		{
-			gameCountdown = defaultGameTimer;
+			gameCountdown = gameTimeOverride;
 			sceneTimed = true;
 		}
 	}
