@@ -61,8 +61,7 @@ public class MainMenuScript : MonoBehaviour {
 	{
 		if(!FindObjectOfType<GameManager>()) 
 		{
-			GameObject goTemp = new GameObject("GameManager");
-			goTemp.AddComponent<GameManager>();
+			new GameObject("GameManager").AddComponent<GameManager>();
 		}
 		Application.LoadLevel (levelName);
 	}
@@ -71,8 +70,7 @@ public class MainMenuScript : MonoBehaviour {
 	{
 		if(!FindObjectOfType<GameManager>()) 
 		{
-			GameObject goTemp = new GameObject("GameManager");
-			goTemp.AddComponent<GameManager>();
+			new GameObject("GameManager").AddComponent<GameManager>();
 		}
 		FindObjectOfType<GameManager>().freePlayMode = true;
 		if(FindObjectOfType<ScoreScript>())
