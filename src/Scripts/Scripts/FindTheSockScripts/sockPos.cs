@@ -48,11 +48,8 @@ public class sockPos : MonoBehaviour {
 		if(open > -1)
 		{
 			//th drawer sock posistion array for sock so it will move it when the open thing activates
-			float xPos= drawerSock[open].x;
-			float yPos = drawerSock[open].y;
-			
 			//will set the sock to the new posistion.
-			transform.position = new Vector2(xPos,yPos);
+			transform.position = drawerSock[open];
 		}
 	}
 
