@@ -17,7 +17,7 @@ public class TestGameScript : MonoBehaviour {
 	void Start () {
 		if(gManager)
 		{
-			gManager.SetGameTimer(5, false);
+			gManager.SetGameTimer(GameManager.defaultGameTimer, false);
 		}
 	}
 
